@@ -54,6 +54,7 @@ public class LogManager
             //Write a line of text
             stWriter.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " | " + LogMessage);
         }
+        funcresult = true;
 
         // The console gets the bare message, without the timestamp.
         Console.WriteLine(LogMessage);
